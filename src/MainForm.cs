@@ -11,6 +11,7 @@ using BackgroundControl.Model;
 using DevExpress.XtraBars;
 using System.Data;
 using BackgroundControl.Satellite;
+using SatelliteVisualization.Form.ProgressForm;
 namespace SatelliteVisualization
 {
     /// <summary>
@@ -95,6 +96,10 @@ namespace SatelliteVisualization
             // the wizard still runs this check.
             if (!addSatFormDBForm.HasError)
             {
+                // The progress window stays up while the chosen satellites load.
+                ProgressPanelForm progressForm = new ProgressPanelForm();
+                progressForm.Show(this);
+                progressForm.Refresh();
                 PublicWorkSpace.satelliteManager.AddSatFromDB(addSatFormDBForm.SatIDList);
 
                 foreach (string satID in addSatFormDBForm.SatIDList)
@@ -102,24 +107,25 @@ namespace SatelliteVisualization
                     // Single quotes in the ID are doubled so the value stays inside the SQL string
                     // literal. An ID of O'B becomes 'O''B'.
                     DataTable dt = PublicWorkSpace.DatabaseManager.Quary("Select SatName From TB_SatInfo Where SatID='" + (satID ?? string.Empty).Replace("'", "''") + "'");
+                    // The tree and satIDList both identify satellites by name, so a satellite
+                    // that is already listed stays listed once.
+                    if (satIDList.ContainsKey(dt.Rows[0][0].ToString()))
+                        continue;
                     // nodeCollection and its "卫星" entry are created in MainForm_Load, so adding a
                     // satellite before the form has loaded fails here.
                     DevExpress.XtraTreeList.Nodes.TreeListNode node = nodeCollection["卫星"].Nodes.Add(new object[] { dt.Rows[0][0].ToString() });
                     node.Checked = true;
                     nodeCollection["卫星"].Checked = true;
-                    // Dictionary.Add throws ArgumentException when a satellite with the same name
-                    // is already listed, because the tree and satIDList both identify satellites
-                    // by name.
                     satIDList.Add(dt.Rows[0][0].ToString(), satID);
                 }
+                progressForm.Close();
             }
         }
         private void AddSatFromUI()
         {
             AddSatFromUIWizard addSatFormDBForm = new AddSatFromUIWizard();
             addSatFormDBForm.ShowDialog();
-             // Any exception from the manager, the tree or the database save is swallowed here,
-             // and the user gets no message.
+             // An error from the manager, the tree or the database save is shown to the user.
              try
             {
                 if (!addSatFormDBForm.HasError)
@@ -133,16 +139,16 @@ namespace SatelliteVisualization
                     // lookups by tree name work for both sources.
                     satIDList.Add(addSatFormDBForm.NewSat.Info.Name, addSatFormDBForm.NewSat.Info.SatID);
 
-                }
-                // IsAddIntoDB is checked independently of HasError, so the database save depends
-                // only on that flag.
-                if (addSatFormDBForm.IsAddIntoDB)
-                {
-                    PublicWorkSpace.satelliteManager.AddSatIntoDB(addSatFormDBForm.NewSat);
+                    // Only a satellite that was added is saved into the database.
+                    if (addSatFormDBForm.IsAddIntoDB)
+                    {
+                        PublicWorkSpace.satelliteManager.AddSatIntoDB(addSatFormDBForm.NewSat);
+                    }
                 }
             }
-            catch
+            catch (Exception error)
             {
+                System.Windows.Forms.MessageBox.Show("添加失败！错误信息：" + Environment.NewLine + error.Message, "错误");
             }   
         }
         /// <summary>
@@ -477,6 +483,7 @@ namespace SatelliteVisualization
             this.mapTrackVisibleBarCheckItem.Caption = "在二维视图可见";
             this.mapTrackVisibleBarCheckItem.Id = 22;
             this.mapTrackVisibleBarCheckItem.Name = "mapTrackVisibleBarCheckItem";
+            this.mapTrackVisibleBarCheckItem.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.mapTrackVisibleBarCheckItem_CheckedChanged);
             // 
             // globeTrackVisibleBarButtonItem
             // 
@@ -870,8 +877,16 @@ namespace SatelliteVisualization
             {
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
                 {
-                   
+                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isGlobeSatVisible != globeSatVisibleBarCheckItem.Checked)
+                    {
+                        PublicWorkSpace.globeDisplayManager.SetSatVisible(satIDList[node.GetValue(0).ToString()], globeSatVisibleBarCheckItem.Checked);
+                    }
                 }
+            }
+            //单个卫星
+            else
+            {
+                PublicWorkSpace.globeDisplayManager.SetSatVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], globeSatVisibleBarCheckItem.Checked);
             }
         }
         private void mapSatVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -902,6 +917,22 @@ namespace SatelliteVisualization
         }
         private void globeTrackVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            //全部东西
+            if (satInfoTreeList.FocusedNode.Level == 0)
+            {
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
+                {
+                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isGlobeTracklineVisible != globeTrackVisibleBarCheckItem.Checked)
+                    {
+                        PublicWorkSpace.globeDisplayManager.SetTrackLineVisible(satIDList[node.GetValue(0).ToString()], globeTrackVisibleBarCheckItem.Checked);
+                    }
+                }
+            }
+            //单个卫星
+            else
+            {
+                PublicWorkSpace.globeDisplayManager.SetTrackLineVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], globeTrackVisibleBarCheckItem.Checked);
+            }
         }
         private void mapTrackVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -910,7 +941,7 @@ namespace SatelliteVisualization
             {
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
                 {
-                    if (node.Checked != mapSatVisibleBarCheckItem.Checked)
+                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isMapTrackLineVisible != mapTrackVisibleBarCheckItem.Checked)
                     {
                         PublicWorkSpace.mapDisplayManager.SetTrackLineVisible(satIDList[node.GetValue(0).ToString()], mapTrackVisibleBarCheckItem.Checked);
                     }

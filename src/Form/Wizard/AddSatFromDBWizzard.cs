@@ -196,12 +196,13 @@ namespace SatelliteVisualization.Form.Wizard
                     // If nothing matches, the tree is left as it was.
                     if (temp.Rows.Count != 0)
                     {
-                        selectTreeList.Nodes.Clear();
+                        // Matches are listed under their type groups, so ticking one selects it.
+                        List<string> names = new List<string>();
                         for (int i = 0; i < temp.Rows.Count; i++)
                         {
-                            // Matches are added as top-level nodes, without type groups.
-                            selectTreeList.Nodes.Add(new object[] { temp.Rows[i][0] });
+                            names.Add(temp.Rows[i][0].ToString());
                         }
+                        this.LoadSatList(names);
                     }
                 }
                 catch
@@ -228,7 +229,8 @@ namespace SatelliteVisualization.Form.Wizard
                         if (!e.Node.ParentNode.Checked) e.Node.ParentNode.Checked = true;
                         selectTreeList.SetFocusedNode(e.Node);
                         DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(e.Node.GetValue(0).ToString()) + "'");
-                        if (temp.Rows.Count != 0)
+                        // An ID is selected once, also when the list was rebuilt unticked.
+                        if (temp.Rows.Count != 0 && !satIDList.Contains(temp.Rows[0][0].ToString()))
                         {
                             satIDList.Add(temp.Rows[0][0].ToString());
                         }
@@ -251,7 +253,6 @@ namespace SatelliteVisualization.Form.Wizard
                         DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(e.Node.GetValue(0).ToString()) + "'");
                         if (temp.Rows.Count != 0)
                         {
-                            // Removes only the first occurrence of the ID.
                             satIDList.Remove(temp.Rows[0][0].ToString());
                         }
                     }
@@ -268,7 +269,7 @@ namespace SatelliteVisualization.Form.Wizard
                                 DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(node.GetValue(0).ToString()) + "'");
                                 if (e.Node.Checked)
                                 {
-                                    satIDList.Add(temp.Rows[0][0].ToString());
+                                    if (!satIDList.Contains(temp.Rows[0][0].ToString())) satIDList.Add(temp.Rows[0][0].ToString());
                                 }
                                 else
                                 {
@@ -285,22 +286,24 @@ namespace SatelliteVisualization.Form.Wizard
 
         /// <summary>
         /// Builds one group node per satEnum value that has satellites. Types without rows are left
-        /// out. The group text comes from typeTran, keyed by the enum name.
+        /// out. The group text comes from typeTran, keyed by the enum name. Given names, only those
+        /// satellites are listed.
         /// </summary>
-        private void LoadSatList()
+        private void LoadSatList(List<string> names = null)
         {
             selectTreeList.Nodes.Clear();
             foreach (BackgroundControl.Workflow.satEnum statType in Enum.GetValues(typeof(BackgroundControl.Workflow.satEnum)))
             {
                 // SatType is compared with the enum's integer value.
                 DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName From TB_SatInfo Where SatType=" + (int)statType);
-                if (temp.Rows.Count > 0)
+                DevExpress.XtraTreeList.Nodes.TreeListNode node = null;
+                for (int i = 0; i < temp.Rows.Count; i++)
                 {
-                    var node = selectTreeList.Nodes.Add(new object[] { this.typeTran[statType.ToString()] });
-                    for (int i = 0; i < temp.Rows.Count; i++)
-                    {
-                        node.Nodes.Add(new object[] { temp.Rows[i][0] });
-                    }
+                    if (names != null && !names.Contains(temp.Rows[i][0].ToString()))
+                        continue;
+                    if (node == null)
+                        node = selectTreeList.Nodes.Add(new object[] { this.typeTran[statType.ToString()] });
+                    node.Nodes.Add(new object[] { temp.Rows[i][0] });
                 }
             }
         }

@@ -100,6 +100,7 @@ namespace SatelliteVisualization.Form.Wizard
                     else
                     {
                         str = str + "卫星ID：格式不符，请重新输入8位数字ID" + Environment.NewLine;
+                        hasError = true;
                     }
                 }
                 else
@@ -148,8 +149,8 @@ namespace SatelliteVisualization.Form.Wizard
                 {
                     str = str + "是否录入数据库：否" + Environment.NewLine ;
                 }
-                // The satellite is only built when the ID, name and TLE path are present.
-                // Otherwise NewSat keeps whatever value it already had.
+                // The satellite is only built when the ID passes the check and the name and TLE
+                // path are present. Otherwise NewSat keeps whatever value it already had.
                 if (!hasError)
                 {
                     try
@@ -164,7 +165,7 @@ namespace SatelliteVisualization.Form.Wizard
                     catch (Exception error)
                     {
                         str = str + System.Environment.NewLine + "创建失败！" + System.Environment.NewLine + error.Message;
-                        hasError = false;
+                        hasError = true;
                     }
                 }
                 // Shown read-only on the completion page, which is the only page after the
