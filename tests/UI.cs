@@ -69,6 +69,41 @@ namespace SatelliteVisualization.Tests
             return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
         }
 
+        /// <summary>Right-clicks a node of the satellite tree: MainForm focuses it and opens its menu.</summary>
+        public static void RightClick(MainForm form, string text)
+        {
+            TreeView tree = Field<TreeView>(form, "satInfoTreeList");
+            System.Drawing.Rectangle bounds = Node(tree, text).Bounds;
+            Call(form, "layerTreeList_MouseClick", tree, new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
+        }
+
+        /// <summary>Clicks an item of the open satellite menu, down a path of captions.</summary>
+        public static ToolStripMenuItem MenuClick(MainForm form, params string[] path)
+        {
+            ToolStripItemCollection items = Field<ContextMenuStrip>(Field<object>(form, "satPopupMenu"), "menu").Items;
+            ToolStripMenuItem item = null;
+            foreach (string caption in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == caption);
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+            return item;
+        }
+
+        /// <summary>Adds satellites through MainForm's 从数据库添加... with the wizard's ticks.</summary>
+        public static void AddFromDB(MainForm form, params string[] names)
+        {
+            WhenShown<Form.Wizard.AddSatFromDBWizzard>(wizard =>
+            {
+                TreeView tree = Field<TreeView>(wizard, "selectTreeList");
+                foreach (string name in names) Tick(tree, Node(tree, name), true);
+                Click(wizard, "下一步");
+                Click(wizard, "完成");
+            });
+            Call(form, "addFromDBBarButtonItem_ItemClick", null, null);
+        }
+
         /// <summary>Runs drive on the dialog of type T once it shows; the call that opens it follows.</summary>
         public static void WhenShown<T>(Action<T> drive) where T : System.Windows.Forms.Form
         {
