@@ -9,11 +9,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -34,7 +30,7 @@ namespace DevExpress.XtraBars
 
         internal virtual void OnClick()
         {
-            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs());
         }
     }
 
@@ -56,7 +52,7 @@ namespace DevExpress.XtraBars
         internal override void OnClick()
         {
             Checked = !Checked;
-            if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs(this));
+            if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs());
             base.OnClick();
         }
     }

@@ -44,7 +44,6 @@ namespace DevExpress.XtraTreeList
     {
         readonly TreeNodeCollection nodes;
         public TreeListNodes(TreeNodeCollection nodes) { this.nodes = nodes; }
-        public int Count { get { return nodes.Count; } }
 
         public TreeListNode Add(object[] values)
         {

@@ -12,11 +12,7 @@ namespace DevExpress.XtraWizard
     public enum WizardStyle { Wizard97, WizardAero }
     public enum CrossPageButtonsPosition { Default, BottomRight }
 
-    public class WizardCommandButtonClickEventArgs : EventArgs
-    {
-        public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; }
-        public BaseWizardPage Page { get; }
-    }
+    public class WizardCommandButtonClickEventArgs : EventArgs { }
 
     public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
 
@@ -38,12 +34,12 @@ namespace DevExpress.XtraWizard
             Controls.Add(buttons);
             back.Click += (sender, e) =>
             {
-                if (PrevClick != null) PrevClick(this, new WizardCommandButtonClickEventArgs(Pages[SelectedPageIndex]));
+                if (PrevClick != null) PrevClick(this, new WizardCommandButtonClickEventArgs());
                 ShowPage(SelectedPageIndex - 1);
             };
             next.Click += (sender, e) =>
             {
-                if (NextClick != null) NextClick(this, new WizardCommandButtonClickEventArgs(Pages[SelectedPageIndex]));
+                if (NextClick != null) NextClick(this, new WizardCommandButtonClickEventArgs());
                 ShowPage(SelectedPageIndex + 1);
             };
             finish.Click += (sender, e) => { if (FinishClick != null) FinishClick(this, new CancelEventArgs()); };

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BackgroundControl.SatTrack.Entities;
 
 namespace BackgroundControl.Model
 {
@@ -8,8 +7,6 @@ namespace BackgroundControl.Model
     /// </summary>
     public class SatDisplayModel
     {
-        public SatDisplayModel(satellite sat) { Sat = sat; }
-        public satellite Sat { get; }
         public bool isMapSatVisible = true;
         public bool isMapTrackLineVisible = true;
         public bool isGlobeSatVisible = true;

@@ -35,7 +35,7 @@ namespace BackgroundControl.Satellite
         {
             if (PublicWorkSpace.dataCache.SatDisplayModelCollection.ContainsKey(sat.Info.SatID))
                 return;
-            PublicWorkSpace.dataCache.SatDisplayModelCollection.Add(sat.Info.SatID, new SatDisplayModel(sat));
+            PublicWorkSpace.dataCache.SatDisplayModelCollection.Add(sat.Info.SatID, new SatDisplayModel());
             PublicWorkSpace.mapDisplayManager.AddSat(sat);
             PublicWorkSpace.globeDisplayManager.AddSat(sat);
         }

@@ -10,7 +10,7 @@ namespace BackgroundControl.Workflow
     /// </summary>
     public static class constPool
     {
-        public static readonly string SettingPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setting.ini");
+        static readonly string SettingPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setting.ini");
 
         /// <summary>
         /// 某一节的全部键值，按文件中的顺序
