@@ -870,24 +870,33 @@ namespace SatelliteVisualization
                 System.Windows.Forms.MessageBox.Show("移除失败！错误信息：" + Environment.NewLine + error.Message, "错误");
             }
         }
-        private void globeSatVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        /// <summary>
+        /// Sets one kind of visibility from the menu: on the "卫星" root for each satellite whose
+        /// display model differs from the item, else for the focused satellite.
+        /// </summary>
+        private void SetFocusedSatVisible(Func<SatDisplayModel, bool> isVisible, Action<string, bool> setVisible, bool visible)
         {
             //全部东西
             if (satInfoTreeList.FocusedNode.Level == 0)
             {
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
                 {
-                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isGlobeSatVisible != globeSatVisibleBarCheckItem.Checked)
+                    string satID = satIDList[node.GetValue(0).ToString()];
+                    if (isVisible(PublicWorkSpace.dataCache.SatDisplayModelCollection[satID]) != visible)
                     {
-                        PublicWorkSpace.globeDisplayManager.SetSatVisible(satIDList[node.GetValue(0).ToString()], globeSatVisibleBarCheckItem.Checked);
+                        setVisible(satID, visible);
                     }
                 }
             }
             //单个卫星
             else
             {
-                PublicWorkSpace.globeDisplayManager.SetSatVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], globeSatVisibleBarCheckItem.Checked);
+                setVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], visible);
             }
+        }
+        private void globeSatVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            SetFocusedSatVisible(model => model.isGlobeSatVisible, PublicWorkSpace.globeDisplayManager.SetSatVisible, globeSatVisibleBarCheckItem.Checked);
         }
         private void mapSatVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -917,41 +926,11 @@ namespace SatelliteVisualization
         }
         private void globeTrackVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //全部东西
-            if (satInfoTreeList.FocusedNode.Level == 0)
-            {
-                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
-                {
-                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isGlobeTracklineVisible != globeTrackVisibleBarCheckItem.Checked)
-                    {
-                        PublicWorkSpace.globeDisplayManager.SetTrackLineVisible(satIDList[node.GetValue(0).ToString()], globeTrackVisibleBarCheckItem.Checked);
-                    }
-                }
-            }
-            //单个卫星
-            else
-            {
-                PublicWorkSpace.globeDisplayManager.SetTrackLineVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], globeTrackVisibleBarCheckItem.Checked);
-            }
+            SetFocusedSatVisible(model => model.isGlobeTracklineVisible, PublicWorkSpace.globeDisplayManager.SetTrackLineVisible, globeTrackVisibleBarCheckItem.Checked);
         }
         private void mapTrackVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //全部东西
-            if (satInfoTreeList.FocusedNode.Level == 0)
-            {
-                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in satInfoTreeList.FocusedNode.Nodes)
-                {
-                    if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satIDList[node.GetValue(0).ToString()]].isMapTrackLineVisible != mapTrackVisibleBarCheckItem.Checked)
-                    {
-                        PublicWorkSpace.mapDisplayManager.SetTrackLineVisible(satIDList[node.GetValue(0).ToString()], mapTrackVisibleBarCheckItem.Checked);
-                    }
-                }
-            }
-            //单个卫星
-            else
-            {
-                PublicWorkSpace.mapDisplayManager.SetTrackLineVisible(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()], mapTrackVisibleBarCheckItem.Checked);
-            }
+            SetFocusedSatVisible(model => model.isMapTrackLineVisible, PublicWorkSpace.mapDisplayManager.SetTrackLineVisible, mapTrackVisibleBarCheckItem.Checked);
         }
         #endregion
         private void layerTreeList_MouseClick(object sender, MouseEventArgs e)
