@@ -10,20 +10,21 @@ namespace BackgroundControl.Workflow
     /// </summary>
     public class DatabaseManager
     {
+        readonly string dbPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, constPool.GetSettingValue("Database", "DBFile"));
+        readonly string scriptPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, constPool.GetSettingValue("Database", "DBScript"));
+
         /// <summary>
         /// 执行SQL语句并返回结果，values依次对应语句中的?参数
         /// </summary>
         public DataTable Quary(string sql, params object[] values)
         {
-            string dbPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, constPool.GetSettingValue("Database", "DBFile"));
             bool isNew = !File.Exists(dbPath);
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + dbPath))
             {
                 connection.Open();
                 if (isNew)
                 {
-                    string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, constPool.GetSettingValue("Database", "DBScript"));
-                    using (SqliteCommand create = new SqliteCommand(File.ReadAllText(script), connection))
+                    using (SqliteCommand create = new SqliteCommand(File.ReadAllText(scriptPath), connection))
                         create.ExecuteNonQuery();
                 }
                 using (SqliteCommand command = new SqliteCommand(sql, connection))
