@@ -149,6 +149,8 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
         public RepositoryItemComboBox Properties { get; }
+        /// <summary>The index of the item the box shows (its text), -1 when the text matches none.</summary>
+        public new int SelectedIndex { get { return Items.IndexOf(Text); } set { base.SelectedIndex = value; } }
     }
 
     /// <summary>A date picker; EditValue null leaves today's date shown.</summary>
