@@ -120,6 +120,7 @@ namespace SatelliteVisualization
                 }
                 progressForm.Close();
             }
+            addSatFormDBForm.Dispose();
         }
         private void AddSatFromUI()
         {
@@ -130,14 +131,15 @@ namespace SatelliteVisualization
             {
                 if (!addSatFormDBForm.HasError)
                 {
+                    // Name maps to SatID here, the same shape as the database path, so later
+                    // lookups by tree name work for both sources. A name already listed throws
+                    // here, before anything is added.
+                    satIDList.Add(addSatFormDBForm.NewSat.Info.Name, addSatFormDBForm.NewSat.Info.SatID);
                     PublicWorkSpace.satelliteManager.AddSatFromUI(addSatFormDBForm.NewSat);
 
                     DevExpress.XtraTreeList.Nodes.TreeListNode node = nodeCollection["卫星"].Nodes.Add(new object[] { addSatFormDBForm.NewSat.Info.Name });
                     node.Checked = true;
                     nodeCollection["卫星"].Checked = true;
-                    // Name maps to SatID here, the same shape as the database path, so later
-                    // lookups by tree name work for both sources.
-                    satIDList.Add(addSatFormDBForm.NewSat.Info.Name, addSatFormDBForm.NewSat.Info.SatID);
 
                     // Only a satellite that was added is saved into the database.
                     if (addSatFormDBForm.IsAddIntoDB)
@@ -150,6 +152,7 @@ namespace SatelliteVisualization
             {
                 System.Windows.Forms.MessageBox.Show("添加失败！错误信息：" + Environment.NewLine + error.Message, "错误");
             }   
+            addSatFormDBForm.Dispose();
         }
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -714,6 +717,12 @@ namespace SatelliteVisualization
         #endregion
 
         /// <summary>
+        /// True while the right-click handler loads the check items from the display models, so
+        /// that the items' changed handlers do not take those changes for the user's.
+        /// </summary>
+        bool isLoadingMenu;
+
+        /// <summary>
         /// Keeps the "卫星" root and its satellite children in step, and pushes each satellite's
         /// checked state to the map display as both satellite and track-line visibility. Node
         /// column 0 holds the display name, and satIDList turns that name back into the satellite
@@ -842,8 +851,8 @@ namespace SatelliteVisualization
                 PublicWorkSpace.satelliteManager.DeleteSat(satIDList[satInfoTreeList.FocusedNode.GetValue(0).ToString()]);
                 satIDList.Remove(satInfoTreeList.FocusedNode.GetValue(0).ToString());
                 // The focused node is the one set by the right-click handler before the menu
-                // opened.
-                satInfoTreeList.Nodes.Remove(satInfoTreeList.FocusedNode);
+                // opened, a child of the "卫星" root.
+                satInfoTreeList.FocusedNode.ParentNode.Nodes.Remove(satInfoTreeList.FocusedNode);
 
             }
             catch (Exception error)
@@ -876,6 +885,7 @@ namespace SatelliteVisualization
         /// </summary>
         private void SetFocusedSatVisible(Func<SatDisplayModel, bool> isVisible, Action<string, bool> setVisible, bool visible)
         {
+            if (isLoadingMenu) return;
             //全部东西
             if (satInfoTreeList.FocusedNode.Level == 0)
             {
@@ -900,6 +910,7 @@ namespace SatelliteVisualization
         }
         private void mapSatVisibleBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (isLoadingMenu) return;
             //全部东西
             if (satInfoTreeList.FocusedNode.Level == 0)
             {
@@ -946,6 +957,7 @@ namespace SatelliteVisualization
                     // Focus moves to the clicked node before the menu opens, because the menu
                     // handlers act on FocusedNode and not on the click position.
                     satInfoTreeList.SetFocusedNode(info.Node);
+                    isLoadingMenu = true;
                     try
                     {
                         if (info.Node.Level == 0)
@@ -964,7 +976,7 @@ namespace SatelliteVisualization
                                     {
                                         // This requires every child name to be in satIDList and
                                         // every ID to be in SatDisplayModelCollection. A miss
-                                        // throws and is swallowed below, and then no menu appears.
+                                        // throws, and then no menu appears and a message says why.
                                         string satID = satIDList[node.GetValue(0).ToString()];
                                         if (PublicWorkSpace.dataCache.SatDisplayModelCollection[satID].isGlobeTracklineVisible)
                                             globeTrackState = true;
@@ -1020,9 +1032,11 @@ namespace SatelliteVisualization
                         }
 
                     }
-                    catch
+                    catch (Exception error)
                     {
+                        System.Windows.Forms.MessageBox.Show("菜单加载失败！错误信息：" + Environment.NewLine + error.Message, "错误");
                     }
+                    isLoadingMenu = false;
                 }
             }
         }

@@ -36,10 +36,20 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem { }
 
-    /// <summary>Checked set in code raises nothing; a click in the menu toggles it and raises CheckedChanged.</summary>
+    /// <summary>CheckedChanged comes on every change of Checked, set in code or toggled by a click in the menu.</summary>
     public class BarCheckItem : BarItem
     {
-        public bool Checked { get; set; }
+        bool isChecked;
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs());
+            }
+        }
         public event ItemClickEventHandler CheckedChanged;
 
         internal override ToolStripMenuItem CreateMenuItem()
@@ -52,7 +62,6 @@ namespace DevExpress.XtraBars
         internal override void OnClick()
         {
             Checked = !Checked;
-            if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs());
             base.OnClick();
         }
     }

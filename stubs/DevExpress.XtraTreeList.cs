@@ -39,7 +39,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowCheckBoxes { get { return owner.CheckBoxes; } set { owner.CheckBoxes = value; } }
     }
 
-    /// <summary>The nodes under a tree or a node. Remove takes a node out wherever it sits.</summary>
+    /// <summary>The nodes under a tree or a node. Remove takes out a node of this collection only.</summary>
     public class TreeListNodes : IEnumerable
     {
         readonly TreeNodeCollection nodes;
@@ -53,7 +53,7 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
-        public void Remove(TreeListNode node) { node.Remove(); }
+        public void Remove(TreeListNode node) { if (nodes.Contains(node)) nodes.Remove(node); }
         public void Clear() { nodes.Clear(); }
         public IEnumerator GetEnumerator() { return nodes.GetEnumerator(); }
     }

@@ -100,6 +100,11 @@ namespace SatelliteVisualization.Tests
                 Assert.Equal(new[] { "HST" }, TrackLines());
                 Assert.True(PublicWorkSpace.dataCache.SatDisplayModelCollection["00020580"].isMapTrackLineVisible);
                 Assert.False(PublicWorkSpace.dataCache.SatDisplayModelCollection["00033591"].isMapTrackLineVisible);
+                // Opening the menu on the root shows the state and changes none of it.
+                UI.RightClick(form, "NOAA 19");
+                UI.RightClick(form, "卫星");
+                Assert.Equal(new[] { "HST" }, Markers());
+                Assert.Equal(new[] { "HST" }, TrackLines());
             }
         }
 

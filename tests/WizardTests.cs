@@ -20,11 +20,13 @@ namespace SatelliteVisualization.Tests
         {
             using (MainForm form = UI.OpenMainForm())
             {
-                string details = null, summary = null;
+                string details = null, summary = null, typeDetails = null;
                 UI.WhenShown<AddSatFromDBWizzard>(wizard =>
                 {
                     TreeView tree = UI.Field<TreeView>(wizard, "selectTreeList");
                     Assert.Equal(new[] { "通信卫星", "导航卫星", "气象卫星", "遥感卫星", "科学卫星", "空间站" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    tree.SelectedNode = UI.Node(tree, "科学卫星");
+                    typeDetails = UI.Field<MemoEdit>(wizard, "infoMemoEdit").Text;
                     UI.Tick(tree, UI.Node(tree, "NOAA 19"), true);
                     UI.Tick(tree, UI.Node(tree, "HST"), true);
                     details = UI.Field<MemoEdit>(wizard, "infoMemoEdit").Text;
@@ -34,6 +36,9 @@ namespace SatelliteVisualization.Tests
                 });
                 UI.Call(form, "addFromDBBarButtonItem_ItemClick", null, null);
                 Assert.Contains("卫星名称：HST", details);
+                // A type lists its own satellites only.
+                Assert.Contains("HST", typeDetails);
+                Assert.DoesNotContain("NOAA 19", typeDetails);
                 Assert.Contains("加载下列2个卫星", summary);
                 Assert.Equal(new[] { "NOAA 19", "HST" }, Listed(form));
                 Assert.True(UI.Node(UI.Field<TreeView>(form, "satInfoTreeList"), "HST").Checked);
@@ -63,7 +68,8 @@ namespace SatelliteVisualization.Tests
                     UI.Tick(tree, UI.Node(tree, "LANDSAT 8"), true);
                     UI.Field<TextEdit>(wizard, "searchContentTextEdit").Text = "";
                     Assert.Equal(6, tree.Nodes.Count);
-                    UI.Tick(tree, UI.Node(tree, "LANDSAT 8"), true);
+                    // The rebuilt list shows the selected satellite ticked.
+                    Assert.True(UI.Node(tree, "LANDSAT 8").Checked);
                     UI.Tick(tree, UI.Node(tree, "遥感卫星"), true);
                     selected = new List<string>(UI.Field<List<string>>(wizard, "satIDList"));
                     UI.Click(wizard, "取消");
@@ -122,7 +128,7 @@ namespace SatelliteVisualization.Tests
             var cases = new[]
             {
                 new { ID = "12340002", Name = "", Tle = good, Message = "卫星名称：空（必填）" },
-                new { ID = "1234", Name = "坏ID", Tle = good, Message = "卫星ID：格式不符" },
+                new { ID = "123456789", Name = "坏ID", Tle = good, Message = "卫星ID：格式不符" },
                 new { ID = "12340003", Name = "无根数", Tle = BackEndTests.WriteTle("no elements"), Message = "创建失败！" },
             };
             using (MainForm form = UI.OpenMainForm())

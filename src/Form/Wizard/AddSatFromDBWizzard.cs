@@ -156,11 +156,11 @@ namespace SatelliteVisualization.Form.Wizard
                             break;
                         }
                     }
-                    DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName From TB_SatInfo,TB_SatType Where TypeName='" + EscapeSql(typeKey) + "'");
-                    string text = typeKey + "共" + e.Node.GetValue(0).ToString() + "个：" + Environment.NewLine + Environment.NewLine;
+                    DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName From TB_SatInfo,TB_SatType Where TypeName='" + EscapeSql(typeKey) + "' And TB_SatInfo.SatType=TB_SatType.TypeID");
+                    string text = typeKey + "共" + temp.Rows.Count + "个：" + Environment.NewLine + Environment.NewLine;
                     for (int i = 0; i < temp.Rows.Count; i++)
                     {
-                        text += temp.Rows[i][0].ToString();
+                        text += temp.Rows[i][0].ToString() + Environment.NewLine;
                     }
                     infoMemoEdit.Text = text;
                 }
@@ -229,8 +229,7 @@ namespace SatelliteVisualization.Form.Wizard
                         if (!e.Node.ParentNode.Checked) e.Node.ParentNode.Checked = true;
                         selectTreeList.SetFocusedNode(e.Node);
                         DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(e.Node.GetValue(0).ToString()) + "'");
-                        // An ID is selected once, also when the list was rebuilt unticked.
-                        if (temp.Rows.Count != 0 && !satIDList.Contains(temp.Rows[0][0].ToString()))
+                        if (temp.Rows.Count != 0)
                         {
                             satIDList.Add(temp.Rows[0][0].ToString());
                         }
@@ -253,6 +252,7 @@ namespace SatelliteVisualization.Form.Wizard
                         DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(e.Node.GetValue(0).ToString()) + "'");
                         if (temp.Rows.Count != 0)
                         {
+                            // Removes only the first occurrence of the ID.
                             satIDList.Remove(temp.Rows[0][0].ToString());
                         }
                     }
@@ -269,7 +269,7 @@ namespace SatelliteVisualization.Form.Wizard
                                 DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatID From TB_SatInfo Where SatName='" + EscapeSql(node.GetValue(0).ToString()) + "'");
                                 if (e.Node.Checked)
                                 {
-                                    if (!satIDList.Contains(temp.Rows[0][0].ToString())) satIDList.Add(temp.Rows[0][0].ToString());
+                                    satIDList.Add(temp.Rows[0][0].ToString());
                                 }
                                 else
                                 {
@@ -287,7 +287,7 @@ namespace SatelliteVisualization.Form.Wizard
         /// <summary>
         /// Builds one group node per satEnum value that has satellites. Types without rows are left
         /// out. The group text comes from typeTran, keyed by the enum name. Given names, only those
-        /// satellites are listed.
+        /// satellites are listed. Satellites already selected are listed ticked, with their group.
         /// </summary>
         private void LoadSatList(List<string> names = null)
         {
@@ -295,7 +295,7 @@ namespace SatelliteVisualization.Form.Wizard
             foreach (BackgroundControl.Workflow.satEnum statType in Enum.GetValues(typeof(BackgroundControl.Workflow.satEnum)))
             {
                 // SatType is compared with the enum's integer value.
-                DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName From TB_SatInfo Where SatType=" + (int)statType);
+                DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName, SatID From TB_SatInfo Where SatType=" + (int)statType);
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = null;
                 for (int i = 0; i < temp.Rows.Count; i++)
                 {
@@ -303,7 +303,9 @@ namespace SatelliteVisualization.Form.Wizard
                         continue;
                     if (node == null)
                         node = selectTreeList.Nodes.Add(new object[] { this.typeTran[statType.ToString()] });
-                    node.Nodes.Add(new object[] { temp.Rows[i][0] });
+                    DevExpress.XtraTreeList.Nodes.TreeListNode child = node.Nodes.Add(new object[] { temp.Rows[i][0] });
+                    if (satIDList.Contains(temp.Rows[i][1].ToString()))
+                        child.Checked = node.Checked = true;
                 }
             }
         }

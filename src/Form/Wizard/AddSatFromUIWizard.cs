@@ -93,7 +93,7 @@ namespace SatelliteVisualization.Form.Wizard
                 str = "";
                 if (satIDText.Text !="")
                 {
-                    if (Regex.IsMatch(satIDText.Text, @"\d{8}") )
+                    if (Regex.IsMatch(satIDText.Text, @"^\d{8}$") )
                     {
                         str = str + "卫星ID：" + satIDText.Text + Environment.NewLine;
                     }
@@ -186,8 +186,9 @@ namespace SatelliteVisualization.Form.Wizard
             openFileDialog.Title = "选择TLE文件";
             openFileDialog.Filter = "文本文件|*.txt|TLE文件|*.tle";
             openFileDialog.Multiselect = false;
-            openFileDialog.ShowDialog();
-            this.tlePathText.Text = openFileDialog.FileName;
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+                this.tlePathText.Text = openFileDialog.FileName;
+            openFileDialog.Dispose();
         }
 
         private void addIntoDBCheckEdit_CheckedChanged(object sender, EventArgs e)
