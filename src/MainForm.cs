@@ -90,19 +90,19 @@ namespace SatelliteVisualization
 
         private void AddSatFromDB()
         {
-            AddSatFromDBWizzard addSatFormDBForm = new AddSatFromDBWizzard();
-            addSatFormDBForm.ShowDialog();
+            AddSatFromDBWizzard addSatFromDBForm = new AddSatFromDBWizzard();
+            addSatFromDBForm.ShowDialog();
             // The manager and the tree are touched only when the wizard reports no error. Closing
             // the wizard still runs this check.
-            if (!addSatFormDBForm.HasError)
+            if (!addSatFromDBForm.HasError)
             {
                 // The progress window stays up while the chosen satellites load.
                 ProgressPanelForm progressForm = new ProgressPanelForm();
                 progressForm.Show(this);
                 progressForm.Refresh();
-                PublicWorkSpace.satelliteManager.AddSatFromDB(addSatFormDBForm.SatIDList);
+                PublicWorkSpace.satelliteManager.AddSatFromDB(addSatFromDBForm.SatIDList);
 
-                foreach (string satID in addSatFormDBForm.SatIDList)
+                foreach (string satID in addSatFromDBForm.SatIDList)
                 {
                     // Single quotes in the ID are doubled so the value stays inside the SQL string
                     // literal. An ID of O'B becomes 'O''B'.
@@ -120,31 +120,31 @@ namespace SatelliteVisualization
                 }
                 progressForm.Close();
             }
-            addSatFormDBForm.Dispose();
+            addSatFromDBForm.Dispose();
         }
         private void AddSatFromUI()
         {
-            AddSatFromUIWizard addSatFormDBForm = new AddSatFromUIWizard();
-            addSatFormDBForm.ShowDialog();
+            AddSatFromUIWizard addSatFromUIForm = new AddSatFromUIWizard();
+            addSatFromUIForm.ShowDialog();
              // An error from the manager, the tree or the database save is shown to the user.
              try
             {
-                if (!addSatFormDBForm.HasError)
+                if (!addSatFromUIForm.HasError)
                 {
                     // Name maps to SatID here, the same shape as the database path, so later
                     // lookups by tree name work for both sources. A name already listed throws
                     // here, before anything is added.
-                    satIDList.Add(addSatFormDBForm.NewSat.Info.Name, addSatFormDBForm.NewSat.Info.SatID);
-                    PublicWorkSpace.satelliteManager.AddSatFromUI(addSatFormDBForm.NewSat);
+                    satIDList.Add(addSatFromUIForm.NewSat.Info.Name, addSatFromUIForm.NewSat.Info.SatID);
+                    PublicWorkSpace.satelliteManager.AddSatFromUI(addSatFromUIForm.NewSat);
 
-                    DevExpress.XtraTreeList.Nodes.TreeListNode node = nodeCollection["卫星"].Nodes.Add(new object[] { addSatFormDBForm.NewSat.Info.Name });
+                    DevExpress.XtraTreeList.Nodes.TreeListNode node = nodeCollection["卫星"].Nodes.Add(new object[] { addSatFromUIForm.NewSat.Info.Name });
                     node.Checked = true;
                     nodeCollection["卫星"].Checked = true;
 
                     // Only a satellite that was added is saved into the database.
-                    if (addSatFormDBForm.IsAddIntoDB)
+                    if (addSatFromUIForm.IsAddIntoDB)
                     {
-                        PublicWorkSpace.satelliteManager.AddSatIntoDB(addSatFormDBForm.NewSat);
+                        PublicWorkSpace.satelliteManager.AddSatIntoDB(addSatFromUIForm.NewSat);
                     }
                 }
             }
@@ -152,7 +152,7 @@ namespace SatelliteVisualization
             {
                 System.Windows.Forms.MessageBox.Show("添加失败！错误信息：" + Environment.NewLine + error.Message, "错误");
             }   
-            addSatFormDBForm.Dispose();
+            addSatFromUIForm.Dispose();
         }
         /// <summary>
         /// 清理所有正在使用的资源。
