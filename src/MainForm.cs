@@ -541,8 +541,8 @@ namespace SatelliteVisualization
             this.satInfoTreeList.OptionsView.ShowCheckBoxes = true;
             this.satInfoTreeList.Size = new System.Drawing.Size(758, 147);
             this.satInfoTreeList.TabIndex = 0;
-            this.satInfoTreeList.AfterCheckNode += new DevExpress.XtraTreeList.NodeEventHandler(this.layerTreeList_AfterCheckNode);
-            this.satInfoTreeList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.layerTreeList_MouseClick);
+            this.satInfoTreeList.AfterCheckNode += new DevExpress.XtraTreeList.NodeEventHandler(this.satInfoTreeList_AfterCheckNode);
+            this.satInfoTreeList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.satInfoTreeList_MouseClick);
             // 
             // nameTreeListColumn
             // 
@@ -728,7 +728,7 @@ namespace SatelliteVisualization
         /// column 0 holds the display name, and satIDList turns that name back into the satellite
         /// ID.
         /// </summary>
-        private void layerTreeList_AfterCheckNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
+        private void satInfoTreeList_AfterCheckNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
             //第二级
             if (e.Node.Level != 0)
@@ -944,7 +944,7 @@ namespace SatelliteVisualization
             SetFocusedSatVisible(model => model.isMapTrackLineVisible, PublicWorkSpace.mapDisplayManager.SetTrackLineVisible, mapTrackVisibleBarCheckItem.Checked);
         }
         #endregion
-        private void layerTreeList_MouseClick(object sender, MouseEventArgs e)
+        private void satInfoTreeList_MouseClick(object sender, MouseEventArgs e)
         {
             //出现对应节点的右键菜单
             if (e.Button == MouseButtons.Right)

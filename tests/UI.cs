@@ -74,7 +74,7 @@ namespace SatelliteVisualization.Tests
         {
             TreeView tree = Field<TreeView>(form, "satInfoTreeList");
             System.Drawing.Rectangle bounds = Node(tree, text).Bounds;
-            Call(form, "layerTreeList_MouseClick", tree, new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
+            Call(form, "satInfoTreeList_MouseClick", tree, new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
         }
 
         /// <summary>Clicks an item of the open satellite menu, down a path of captions.</summary>
