@@ -126,8 +126,6 @@ namespace SatelliteVisualization.Form.Wizard
         #region 第一卫片相关函数
         private void selectTreeList_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
-            var node = e.Node as DevExpress.XtraTreeList.Nodes.TreeListNode;
-
             // Any failure here, such as no matching row or a missing translation, clears the
             // details pane instead of throwing.
             try
@@ -136,7 +134,7 @@ namespace SatelliteVisualization.Form.Wizard
                 if (e.Node.Level != 0)
                 {
                     //显示卫星详细信息
-                    DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select * From TB_SatInfo Where SatName='" + EscapeSql(node.GetValue(0).ToString()) + "'");
+                    DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select * From TB_SatInfo Where SatName='" + EscapeSql(e.Node.GetValue(0).ToString()) + "'");
                     infoMemoEdit.Text = "";
                     for (int i = this.infoStart; i < this.infoEnd; i++)
                     {
@@ -292,17 +290,17 @@ namespace SatelliteVisualization.Form.Wizard
         private void LoadSatList(List<string> names = null)
         {
             selectTreeList.Nodes.Clear();
-            foreach (BackgroundControl.Workflow.satEnum statType in Enum.GetValues(typeof(BackgroundControl.Workflow.satEnum)))
+            foreach (BackgroundControl.Workflow.satEnum satType in Enum.GetValues(typeof(BackgroundControl.Workflow.satEnum)))
             {
                 // SatType is compared with the enum's integer value.
-                DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName, SatID From TB_SatInfo Where SatType=" + (int)statType);
+                DataTable temp = BackgroundControl.Workflow.PublicWorkSpace.DatabaseManager.Quary("Select SatName, SatID From TB_SatInfo Where SatType=" + (int)satType);
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = null;
                 for (int i = 0; i < temp.Rows.Count; i++)
                 {
                     if (names != null && !names.Contains(temp.Rows[i][0].ToString()))
                         continue;
                     if (node == null)
-                        node = selectTreeList.Nodes.Add(new object[] { this.typeTran[statType.ToString()] });
+                        node = selectTreeList.Nodes.Add(new object[] { this.typeTran[satType.ToString()] });
                     DevExpress.XtraTreeList.Nodes.TreeListNode child = node.Nodes.Add(new object[] { temp.Rows[i][0] });
                     if (satIDList.Contains(temp.Rows[i][1].ToString()))
                         child.Checked = node.Checked = true;
